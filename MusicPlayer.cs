@@ -55,8 +55,7 @@ public class MusicPlayer : MonoBehaviour, ISaveable
 
     AudioClip GetRandomCip()
     {
-        AudioClip next = null;
-        next = clips[UnityEngine.Random.Range(0, clips.Length)];
+        AudioClip next = clips[UnityEngine.Random.Range(0, clips.Length)];
         // Loops until the pick differs from the clip that just played; with one clip the repeat is
         // allowed, otherwise the loop would never end.
         while(clips.Length > 1 && next == audioSource.clip)
