@@ -48,12 +48,12 @@ public class MusicPlayer : MonoBehaviour, ISaveable
     {
         if(!audioSource.isPlaying)
         {
-            audioSource.clip = GetRandomCip();
+            audioSource.clip = GetRandomClip();
             audioSource.Play();
         }
     }
 
-    AudioClip GetRandomCip()
+    AudioClip GetRandomClip()
     {
         AudioClip next = clips[UnityEngine.Random.Range(0, clips.Length)];
         // Loops until the pick differs from the clip that just played; with one clip the repeat is
